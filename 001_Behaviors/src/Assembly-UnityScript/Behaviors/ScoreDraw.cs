@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class ScoreDraw : MonoBehaviour
+{
+	public virtual void Update()
+	{
+		guiText.text = ScoreInit.score.ToString();
+	}
+	public virtual void Main()
+	{
+	}
+}

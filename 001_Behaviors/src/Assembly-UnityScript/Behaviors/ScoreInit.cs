@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class ScoreInit : MonoBehaviour
+{
+	[NonSerialized]
+	public static  int score;
+
+	public int SetScore;
+	public ScoreInit()
+	{
+	}
+	static ScoreInit()
+	{
+	}
+	public virtual void Start()
+	{
+		score = SetScore;
+	}
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class ScoreSet : MonoBehaviour
+{
+	public int SetScore;
+	public ScoreSet()
+	{
+		SetScore = 1;
+	}
+	public virtual void Start()
+	{
+		ScoreInit.score = SetScore;
+	}
+	public virtual void Main()
+	{
+	}
+}

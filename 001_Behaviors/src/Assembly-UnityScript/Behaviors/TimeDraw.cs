@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class TimeDraw : MonoBehaviour
+{
+	public virtual void Update()
+	{
+		guiText.text = "Time " + TimeInit.timing;
+	}
+	public virtual void Main()
+	{
+	}
+}

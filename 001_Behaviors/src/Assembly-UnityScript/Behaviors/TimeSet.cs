@@ -1,0 +1,20 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class TimeSet : MonoBehaviour
+{
+	public int SetTiming;
+	public TimeSet()
+	{
+		SetTiming = 1;
+	}
+	public virtual void Start()
+	{
+		TimeInit.timing = SetTiming;
+	}
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class variables_reset : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		behavior_player.ActivatePlayer = false;
+		behavior_camera.ActivateCamera = false;
+	}
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+
+
+public class GameCenterLeaderboardReport : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+}

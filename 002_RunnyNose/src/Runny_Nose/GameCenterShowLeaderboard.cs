@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+
+
+public class GameCenterShowLeaderboard : MonoBehaviour {
+
+	void OnMouseUp(){
+		Social.ShowLeaderboardUI();
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TimeDraw : MonoBehaviour {
+
+	// Update is called once per frame
+	void Update () {
+	
+		guiText.text = TimeInit.timing.ToString();
+	
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class dont_destroy : MonoBehaviour {
+
+	void Awake()
+	{
+		DontDestroyOnLoad(transform.gameObject);
+	}
+}
