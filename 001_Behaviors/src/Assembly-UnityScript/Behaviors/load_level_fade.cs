@@ -41,14 +41,13 @@ public class load_level_fade : MonoBehaviour
 	}
 	public virtual IEnumerator fadeOut()
 	{
-		bool flag = true;
 		if(!delayFadeOut)
 		{
 			fadeDir = 1;
 			yield return new WaitForSeconds(loadLevelInSeconds);
 			Application.LoadLevel(levelToLoad);
 		}
-		if(delayFadeOut == flag)
+		if(delayFadeOut)
 		{
 			yield return new WaitForSeconds(delayFadeTime);
 			fadeDir = 1;
