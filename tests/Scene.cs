@@ -29,7 +29,7 @@ public abstract class Scene
 
 	protected int Count(string line) => output.ToString().Split(line).Length - 1;
 
-	// The score job, the same in both parts: each counter starts from its defaults.
+	// The score counter, the same in both parts: each script starts from its defaults.
 	protected static void CountsScore<TInit, TDraw, TCreate, TDestroy, TDisable, TSet>(Func<int> score)
 		where TInit : Component, new() where TDraw : Component, new() where TCreate : Component, new()
 		where TDestroy : Component, new() where TDisable : Component, new() where TSet : Component, new()
